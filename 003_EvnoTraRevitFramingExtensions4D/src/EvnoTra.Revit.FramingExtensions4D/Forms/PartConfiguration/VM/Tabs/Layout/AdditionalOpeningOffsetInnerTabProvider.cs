@@ -1,0 +1,26 @@
+namespace EvnoTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout;
+
+public class AdditionalOpeningOffsetInnerTabProvider : MouseMoveChangeImageTabBase
+{
+
+    #region Constructors
+
+    public AdditionalOpeningOffsetInnerTabProvider() : base()
+    {
+        TAG = "AdditionalOpeningOffsetTab";
+        DisplayName = Classes.Utils.FramingLocalizationUtils.GetString("globalCaptionInnerSheating","");
+        BaseImagePath = "pack://application:,,,/EvnoTra.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\SheathingLayout\\";
+        BaseImageName = "Sheathing_LayoutTree_Tab1";
+        SetDefaultImages();
+    }
+    #endregion
+
+    #region Methods
+
+    public void RefreshTabImages(SheathingConfigurationVM settings)
+    {
+        
+    }
+
+    #endregion
+}

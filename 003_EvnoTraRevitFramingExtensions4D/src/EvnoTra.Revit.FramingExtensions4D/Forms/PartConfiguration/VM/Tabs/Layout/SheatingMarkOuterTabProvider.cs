@@ -1,0 +1,26 @@
+namespace EvnoTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout;
+
+public class SheatingMarkOuterTabProvider : MouseMoveChangeImageTabBase
+{
+
+    #region Constructors
+
+    public SheatingMarkOuterTabProvider() : base()
+    {
+        TAG = "SheatingMarkTab";
+        DisplayName = Classes.Utils.FramingLocalizationUtils.GetString("globalCaptionOuterSheating", "");
+        BaseImagePath = "pack://application:,,,/EvnoTra.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\SheathingLayout\\";
+        BaseImageName = "Sheathing_LayoutTree_Tab2";
+        SetDefaultImages();
+    }
+    #endregion
+
+    #region Methods
+
+    public void RefreshTabImages(SheathingConfigurationVM settings)
+    {
+        
+    }
+
+    #endregion
+}

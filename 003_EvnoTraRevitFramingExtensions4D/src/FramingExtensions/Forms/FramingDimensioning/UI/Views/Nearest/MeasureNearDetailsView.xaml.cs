@@ -1,0 +1,12 @@
+using System.Windows.Controls;
+
+namespace EvnoTra.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
+{
+    public partial class MeasureNearDetailsView : UserControl
+    {
+        public MeasureNearDetailsView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace EvnoTra.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
+{
+    public partial class MeasurementNearDetailsView : System.Windows.Controls.UserControl
+    {
+        public MeasurementNearDetailsView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using EvnoTra.Revit.Extentions.Common.Controls.SortMarkClasses.ViewModels;
+using Prism;
+
+namespace EvnoTra.Revit.Extentions.Common.Controls.SortMarkClasses.Controllers
+{
+    /// <summary>
+    /// Класс элемента списка <see cref="SortMarkViewItem"/>.<br/>
+    /// Содержит информацию об используемой схеме нумерации группы и ее значениях.<br/>
+    /// <see cref="CurrentMark"/> и <see cref="NewMark"/> <br/>
+    /// <see cref="SortMarkId"/> <br/>
+    /// <see cref="CalculatedSortMarkId"/>
+    /// </summary>
+    public class SortMarkViewItem
+    {
+        public string CurrentMark { get; set; }
+
+        public string NewMark { get; set; }
+
+        public string SortMarkId { get; set; }
+
+        public string LastSortMarkId { get; set; }
+
+        public string CalculatedSortMarkId { get; set; }
+
+        public string LastCalculatedSortMarkId { get; set; }
+
+        public override string ToString()
+        {
+            var str =
+                $"CurrentMark : {CurrentMark}, New Mark : {NewMark}, Sort Mark Id : {SortMarkId}, Last Sort Mark Id : {LastSortMarkId}, Calculated Index : {CalculatedSortMarkId}, Last Calculated Index : {LastCalculatedSortMarkId}";
+            return str;
+        }
+    }
+}

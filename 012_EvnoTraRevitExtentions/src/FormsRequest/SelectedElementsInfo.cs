@@ -1,0 +1,68 @@
+using Autodesk.Revit.DB;
+
+namespace EvnoTra.Revit.Extentions.Forms;
+
+public class SelectedElementsInfo
+{
+    #region Fields
+    private ElementId _id;
+    private XYZ _insertionPoint;
+    private Element _host;
+    private XYZ _facingOrientation;
+    private XYZ _handOrientation;
+    private double _rotation;
+    #endregion
+
+    #region Public properties --------------------------------
+    public XYZ HandOrientation
+    {
+        get { return _handOrientation; }
+        set { _handOrientation = value; }
+    }
+    public XYZ FacingOrientation
+    {
+        get { return _facingOrientation; }
+        set { _facingOrientation = value; }
+    }
+    public double Rotation
+    {
+        get { return _rotation; }
+        set { _rotation = value; }
+    }
+
+    public Element Host
+    {
+        get { return _host; }
+        set { _host = value; }
+    }
+    #endregion
+    #region Constructor -----------------------------------------
+    public SelectedElementsInfo(ElementId id, XYZ insertionPoint, Element host)
+    {
+        _id = id;
+        _insertionPoint = insertionPoint;
+        _host = host;
+    }
+    public SelectedElementsInfo(ElementId id, XYZ insertionPoint, Element host, XYZ facing, double rotation, XYZ handOrientation)
+    {
+        _id = id;
+        _insertionPoint = insertionPoint;
+        _host = host;
+        _facingOrientation = facing;
+        _rotation = rotation;
+        _handOrientation = handOrientation;
+    }
+    #endregion
+    #region Public properties ------------------------------------
+    public XYZ InsertionPoint
+    {
+        get { return _insertionPoint; }
+        set { _insertionPoint = value; }
+    }
+    public ElementId Id
+    {
+        get { return _id; }
+        set { _id = value; }
+    }
+    #endregion
+}
