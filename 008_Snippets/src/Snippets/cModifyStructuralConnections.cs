@@ -20,7 +20,7 @@ namespace EvnoTra.Revit.WallPlus
             {
                 UiApp = commandData.Application,
                 Action = "cModifyStructuralConnections",
-                TransactionName = Localization.GetString("cModifyStructuralConnections")
+                TransactionName = Ac.Mui.Localization.GetString("cModifyStructuralConnections")
             };
             core.Start();
             return core.Result;

@@ -1,5 +1,3 @@
-using EvnoTra.Revit.Extentions.Common.Controls.SortMarkClasses.ViewModels;
-using Prism;
 
 namespace EvnoTra.Revit.Extentions.Common.Controls.SortMarkClasses.Controllers
 {

@@ -4,7 +4,6 @@ using EvnoTra.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
 using EvnoTra.Wpf.Extensions;
 using EvnoTra.Wpf.Preload;
 using EvnoTra.Wpf.Styles.Controls;
-using EvnoTra.Wpf.Styles.MessageBoxes;
 using System.Windows;
 using System.Windows.Controls;
 

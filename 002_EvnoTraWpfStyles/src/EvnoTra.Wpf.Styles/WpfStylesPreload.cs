@@ -1,0 +1,5 @@
+namespace EvnoTra.Wpf.Styles;
+
+public class WpfStylesPreload
+{
+}

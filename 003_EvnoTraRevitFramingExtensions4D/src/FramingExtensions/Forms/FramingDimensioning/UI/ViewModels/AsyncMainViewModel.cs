@@ -1,0 +1,8 @@
+using EvnoTra.Wpf.Extensions.Base;
+
+namespace EvnoTra.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels
+{
+    public class AsyncMainViewModel : ViewModelBase
+    {
+    }
+}

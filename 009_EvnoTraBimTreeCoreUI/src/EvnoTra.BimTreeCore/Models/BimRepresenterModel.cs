@@ -1,0 +1,8 @@
+using EvnoTra.ModalContentPresenter.Base;
+
+namespace EvnoTra.BimTreeCore.Models
+{
+    public class BimRepresenterModel : ViewModelBaseWithUIValidation
+    {
+    }
+}

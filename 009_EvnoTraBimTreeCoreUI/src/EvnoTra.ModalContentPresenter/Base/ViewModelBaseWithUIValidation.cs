@@ -1,0 +1,8 @@
+using EvnoTra.Wpf.Extensions.Base;
+
+namespace EvnoTra.ModalContentPresenter.Base
+{
+    public class ViewModelBaseWithUIValidation : ViewModelBase
+    {
+    }
+}

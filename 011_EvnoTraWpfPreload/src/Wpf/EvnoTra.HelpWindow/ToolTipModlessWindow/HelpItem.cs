@@ -1,0 +1,4 @@
+namespace EvnoTra.HelpWindow.ToolTipModlessWindow;
+
+public class HelpItem {
+}

@@ -1,0 +1,4 @@
+namespace EvnoTra.TreeListViewControl.TreeListViewCustom;
+
+public class TextChangedBehavior {
+}

@@ -1,0 +1,4 @@
+namespace EvnoTra.Wpf.Common;
+
+public class Preload {
+}

@@ -1,0 +1,4 @@
+namespace EvnoTra.Wpf.Controls;
+
+public class Preload {
+}

@@ -1,0 +1,4 @@
+namespace EvnoTra.Wpf.Extensions;
+
+public class WpfStylesPreload {
+}
