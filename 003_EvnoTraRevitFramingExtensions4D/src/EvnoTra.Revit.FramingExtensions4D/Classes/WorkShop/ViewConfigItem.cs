@@ -62,7 +62,12 @@ namespace EvnoTra.Revit.FramingExtensions4D.Classes.WorkShop
             
                 }
             }
-            catch { }
+            catch
+            {
+                if (addErrorsToLog)
+                    AssemblyErrorLoger.Log(ReportItemType.Exception, view, string.Format(SmartAssembliesML.GetString(SmartAssemblies.warnSettingAssemblyViewNameFailed), (viewNamePrefix + name)));
+                return false;
+            }
             return true;
         }
 
