@@ -28,7 +28,7 @@ namespace EvnoTra.Utilities.ColorUtilities
 
         public static implicit operator System.Drawing.Color(ColorRGB rgb)
         {
-            return System.Drawing.Color.FromArgb((int)rgb.A, (int)rgb.R, (int)rgb.G, (int)rgb.B);
+            return System.Drawing.Color.FromArgb(rgb.A, rgb.R, rgb.G, rgb.B);
         }
         public static explicit operator ColorRGB(System.Drawing.Color c)
         {

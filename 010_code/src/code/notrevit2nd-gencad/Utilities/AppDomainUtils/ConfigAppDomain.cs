@@ -102,7 +102,7 @@ namespace EvnoTra.Utilities.AppDomainUtils
         {
             try
             {
-                AppDomain.CurrentDomain.SetData(code, (object)value);
+                AppDomain.CurrentDomain.SetData(code, value);
             }
             catch
             { }

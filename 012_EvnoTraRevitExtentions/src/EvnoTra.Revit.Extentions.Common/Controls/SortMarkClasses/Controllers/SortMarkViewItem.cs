@@ -24,9 +24,8 @@ namespace EvnoTra.Revit.Extentions.Common.Controls.SortMarkClasses.Controllers
 
         public override string ToString()
         {
-            var str =
+            return
                 $"CurrentMark : {CurrentMark}, New Mark : {NewMark}, Sort Mark Id : {SortMarkId}, Last Sort Mark Id : {LastSortMarkId}, Calculated Index : {CalculatedSortMarkId}, Last Calculated Index : {LastCalculatedSortMarkId}";
-            return str;
         }
     }
 }
