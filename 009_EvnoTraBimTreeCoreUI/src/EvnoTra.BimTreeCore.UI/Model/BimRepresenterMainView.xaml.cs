@@ -39,9 +39,9 @@ namespace EvnoTra.BimTreeCore.UI.Model
             vm.CloseView(true);
 
         }
-        private void CloseView(bool b)
+        private void CloseView(bool result)
         {
-            DialogResult = b;
+            DialogResult = result;
             ((BimRepresenterModel)DataContext).Close -= CloseView;
             Close();
         }

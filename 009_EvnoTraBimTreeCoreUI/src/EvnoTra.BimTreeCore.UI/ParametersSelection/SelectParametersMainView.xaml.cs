@@ -38,9 +38,9 @@ namespace EvnoTra.BimTreeCore.UI.ParametersSelection
             vm.CloseView(true);
 
         }
-        public void CloseView(bool b)
+        public void CloseView(bool result)
         {
-            DialogResult = b;
+            DialogResult = result;
             ((ViewModelBase)DataContext).Close -= CloseView;
             Close();
         }
