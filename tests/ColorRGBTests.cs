@@ -16,6 +16,7 @@ public class ColorRGBTests
         AssertRgba(ColorRGB.FromHSL(1.0 / 3.0, 1.0, 0.5), 0, 255, 0, 255);
         AssertRgba(ColorRGB.FromHSL(2.0 / 3.0, 1.0, 0.5), 0, 0, 255, 255);
         AssertRgba(ColorRGB.FromHSL(0.5, 0.0, 0.5), 128, 128, 128, 255);
+        AssertRgba(ColorRGB.FromHSL(1.0, 1.0, 0.5), 255, 0, 0, 255);
     }
 
     [Fact]

@@ -68,7 +68,7 @@ namespace EvnoTra.Utilities.ColorUtilities
 
                 m = L + L - v;
                 sv = (v - m) / v;
-                H *= 6.0;
+                H = (H % 1.0) * 6.0;
                 sextant = (int)H;
                 fract = H - sextant;
                 vsf = v * sv * fract;
