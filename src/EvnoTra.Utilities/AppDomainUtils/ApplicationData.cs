@@ -250,7 +250,7 @@ namespace EvnoTra.Utilities.AppDomainUtils
                             do
                             {
                                 string extendedFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + countu.ToString() + System.IO.Path.GetExtension(FileName);
-                                fullPathFile = Path.Combine(Folder, extendedFileName);
+                                fullPathFile = Path.Combine(Folder, Path.GetDirectoryName(FileName), extendedFileName);
                                 ++countu;
                             }
                             while (File.Exists(fullPathFile));
@@ -261,7 +261,7 @@ namespace EvnoTra.Utilities.AppDomainUtils
                         do
                         {
                             string extendedFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + count.ToString() + System.IO.Path.GetExtension(FileName);
-                            fullPathFile = Path.Combine(Folder, extendedFileName);
+                            fullPathFile = Path.Combine(Folder, Path.GetDirectoryName(FileName), extendedFileName);
                             ++count;
                         }
                         while (File.Exists(fullPathFile));
@@ -336,7 +336,7 @@ namespace EvnoTra.Utilities.AppDomainUtils
                             do
                             {
                                 string extendedFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + countu.ToString() + System.IO.Path.GetExtension(FileName);
-                                fullPath = Path.Combine(toolsFolderPath, extendedFileName);
+                                fullPath = Path.Combine(toolsFolderPath, Path.GetDirectoryName(FileName), extendedFileName);
                                 ++countu;
                             }
                             while (File.Exists(fullPath));
@@ -348,7 +348,7 @@ namespace EvnoTra.Utilities.AppDomainUtils
                         do
                         {
                             string extendedFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + count.ToString() + System.IO.Path.GetExtension(FileName);
-                            fullPath = Path.Combine(toolsFolderPath, extendedFileName);
+                            fullPath = Path.Combine(toolsFolderPath, Path.GetDirectoryName(FileName), extendedFileName);
                             ++count;
                         }
                         while (File.Exists(fullPath));
@@ -453,7 +453,7 @@ namespace EvnoTra.Utilities.AppDomainUtils
                             do
                             {
                                 string extendedFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + countu.ToString() + System.IO.Path.GetExtension(FileName);
-                                result = Path.Combine(folder, extendedFileName);
+                                result = Path.Combine(folder, Path.GetDirectoryName(FileName), extendedFileName);
                                 ++countu;
                             }
                             while (File.Exists(result));
@@ -465,7 +465,7 @@ namespace EvnoTra.Utilities.AppDomainUtils
                         do
                         {
                             string extendedFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + count.ToString() + System.IO.Path.GetExtension(FileName);
-                            result = Path.Combine(folder, extendedFileName);
+                            result = Path.Combine(folder, Path.GetDirectoryName(FileName), extendedFileName);
                             ++count;
                         }
                         while (File.Exists(result));
@@ -566,6 +566,8 @@ namespace EvnoTra.Utilities.AppDomainUtils
             }
             catch (Exception)
             {
+                if (!catchExceptions)
+                    throw;
                 return null;
             }
         }
@@ -587,7 +589,7 @@ namespace EvnoTra.Utilities.AppDomainUtils
             return GetFileName(sFileName, false);
         }
 
-        public static void RenameFile(string pathOld, string pathNew)
+        public static bool RenameFile(string pathOld, string pathNew)
         {
             try
             {
@@ -595,9 +597,11 @@ namespace EvnoTra.Utilities.AppDomainUtils
                 string newFullPath = GetFileName(pathNew, true);
                 File.Copy(oldFullPath, newFullPath);
                 File.Delete(oldFullPath);
+                return true;
             }
             catch (Exception)
             {
+                return false;
             }
         }
 

@@ -271,7 +271,7 @@ namespace EvnoTra.Utilities.AppDomainUtils
             try
             {
                 string href = GetHelpUrl();
-                if (href != null)
+                if (!string.IsNullOrEmpty(href))
                 {
                     HttpLinkLauncher.OpenLink( href);
                 }
