@@ -113,8 +113,8 @@ namespace EvnoTra.Revit.FramingExtensions4D.Forms
 
                 Nogging2.ResourceImage = "pack://application:,,,/EvnoTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Bridging.png";
                 Nogging2.TAG = "Nogging";
+                Nogging2.PreviewResourceImage = "Bridging";
             }
-            Nogging2.PreviewResourceImage = "Bridging";
 
             if (ft != FrameHostType.WallFrame)
             {

@@ -90,6 +90,7 @@ namespace EvnoTra.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
 
         void btnCollapseClick(object sender, RoutedEventArgs e)
         {
+            _title ??= Title;
             if (Width == _widthCollapsed)
             {
                 Width = _widthOnStart;
